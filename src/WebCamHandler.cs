@@ -1,0 +1,68 @@
+using UnityEngine;
+
+public class WebCamHandler : MonoBehaviour {
+	public static WebCamHandler Instance;
+	public int requestWidth = 320;
+	public int requestHeight = 240;
+	public bool iosFix = false;
+	private WebCamTexture webcam;
+	private UITexture texture;
+	private WebCamDevice[] devices;
+	private string deviceName;
+	private WebCamTexture wct;
+	private string resultString;
+	private bool update;
+	private Color32[] data;
+	private Quaternion baseRotation;
+	 
+	void Awake () {
+		Instance = this;
+		texture = GetComponent<UITexture>();
+		IOSFix();
+		SwitchOffIfWP8();
+	}
+	 
+	void Start () {		
+		Application.RequestUserAuthorization(UserAuthorization.WebCam);
+		 
+		if (Application.HasUserAuthorization(UserAuthorization.WebCam)) {
+			devices = WebCamTexture.devices;
+			// The first listed camera is used.
+			deviceName = devices[0].name;
+			// The size and 24 fps are requests. The device may deliver other values.
+			wct = new WebCamTexture(deviceName, requestWidth, requestHeight, 24);
+
+			// The same texture is set on the UITexture and on its material.
+			texture.mainTexture = wct;
+			texture.material.mainTexture = wct;
+			baseRotation = transform.rotation;
+			wct.Play();
+
+			resultString = "no problems";
+		}
+		else {
+			resultString = "no permission!";
+		}
+	}
+	 
+	void Update () {
+		// Nothing to update..
+	}
+
+	public void StartWebCam () {
+		// wct only exists if Start got camera permission.
+		if(!wct.isPlaying) {
+			wct.Play();
+		}
+	}
+	public void StopWebCam () {
+		if(wct.isPlaying) {
+			wct.Stop();
+		}
+	}
+
+	private void IOSFix () {
+	}
+	private void SwitchOffIfWP8 () {
+	}
+}
