@@ -43,12 +43,14 @@ public class BestGame : MonoBehaviour {
 	public void ToggleEngine () {
 		if(engineStarted == false) {
 			engineStarted = true;
+			engineButton.sprite2D = engineOn;
 			BestAudioPlayer.Instance.PlaySound(engineStartSound);
 			// The start clip's length is passed along with the loop. currentLevelSound is the clip
 			// that Open picked.
 			BestAudioPlayer.Instance.PlayLoopSound(currentLevelSound, engineStartSound.length);
 		} else if(engineStarted == true) {
 			engineStarted = false;
+			engineButton.sprite2D = engineOff;
 			BestAudioPlayer.Instance.PlaySound(engineEndSound);
 			BestAudioPlayer.Instance.StopLoopSound();
 		}

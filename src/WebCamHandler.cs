@@ -62,7 +62,14 @@ public class WebCamHandler : MonoBehaviour {
 	}
 
 	private void IOSFix () {
+		// iOS cameras deliver their frames vertically mirrored, so the picture is turned upside down.
+		if(iosFix) {
+			transform.localScale = new Vector3(transform.localScale.x, -transform.localScale.y, transform.localScale.z);
+		}
 	}
 	private void SwitchOffIfWP8 () {
+#if UNITY_WP8
+		gameObject.SetActive(false);
+#endif
 	}
 }

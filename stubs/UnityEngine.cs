@@ -49,10 +49,12 @@ namespace UnityEngine {
 	public class MonoBehaviour : Behaviour {}
 	public class Transform {
 		public Quaternion rotation;
+		public Vector3 localScale = new Vector3(1f, 1f, 1f);
 	}
 
 	public struct Vector3 {
 		public float x, y, z;
+		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 	}
 	public struct Quaternion {}
 	public struct Color32 {}

@@ -44,11 +44,13 @@ public class GameTests {
 	[Fact]
 	public void EngineLoopsAfterTheStartSoundAndStops () {
 		string started = Run("BestSelect Load", "BestGame ToggleEngine");
+		Assert.Same(BestGame.Instance.engineOn, BestGame.Instance.engineButton.sprite2D);
 		Assert.Contains("sound EngineStart", started);
 		Assert.Contains("loop EngineLoop1 after 1.5s", started);
 		string stopped = Run("BestGame ToggleEngine");
 		Assert.Contains("sound EngineEnd", stopped);
 		Assert.Contains("EngineLoop1 stopped", stopped);
+		Assert.Same(BestGame.Instance.engineOff, BestGame.Instance.engineButton.sprite2D);
 	}
 
 	[Fact]
@@ -110,6 +112,17 @@ public class GameTests {
 		Application.userAllowsWebCam = false;
 		Program.Build();
 		Assert.Null(WebCamHandler.Instance.GetComponent<UITexture>().mainTexture);
+	}
+
+	[Fact]
+	public void IosFixTurnsTheCameraPictureUpsideDown () {
+		foreach(bool iosFix in new[] { true, false }) {
+			GameObject camera = new GameObject("Camera");
+			camera.AddComponent<UITexture>();
+			camera.AddComponent<WebCamHandler>().iosFix = iosFix;
+			camera.SendMessage("Awake");
+			Assert.Equal(iosFix ? -1f : 1f, camera.transform.localScale.y);
+		}
 	}
 
 	[Fact]
