@@ -60,6 +60,8 @@ public class BestGame : MonoBehaviour {
 	}
 	public void HornEnd () {
 		BestAudioPlayer.Instance.StopLoopSound();
+		// The horn shares the loop with the engine, so a running engine's loop comes back.
+		if(engineStarted == true) { BestAudioPlayer.Instance.PlayLoopSound(currentLevelSound); }
 	}
 
 	/// <summary>

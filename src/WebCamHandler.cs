@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 public class WebCamHandler : MonoBehaviour {
@@ -22,8 +23,9 @@ public class WebCamHandler : MonoBehaviour {
 		SwitchOffIfWP8();
 	}
 	 
-	void Start () {		
-		Application.RequestUserAuthorization(UserAuthorization.WebCam);
+	IEnumerator Start () {		
+		// The answer comes after the request returns, so it is waited for.
+		yield return Application.RequestUserAuthorization(UserAuthorization.WebCam);
 		 
 		if (Application.HasUserAuthorization(UserAuthorization.WebCam)) {
 			devices = WebCamTexture.devices;
@@ -51,12 +53,12 @@ public class WebCamHandler : MonoBehaviour {
 
 	public void StartWebCam () {
 		// wct only exists if Start got camera permission.
-		if(!wct.isPlaying) {
+		if(wct && !wct.isPlaying) {
 			wct.Play();
 		}
 	}
 	public void StopWebCam () {
-		if(wct.isPlaying) {
+		if(wct && wct.isPlaying) {
 			wct.Stop();
 		}
 	}

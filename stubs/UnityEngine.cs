@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine, which can't be had here: only what the scripts and Program.cs
 // call. Each effect that a player would see or hear prints one line.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -33,7 +34,10 @@ namespace UnityEngine {
 		public void SendMessage (string methodName) {
 			foreach(Component component in components) {
 				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
-				if(method != null) { method.Invoke(component, null); }
+				// A coroutine runs to its end at once; what it waits for is done before it goes on.
+				if(method != null && method.Invoke(component, null) is IEnumerator routine) {
+					while(routine.MoveNext()) { (routine.Current as AsyncOperation)?.done(); }
+				}
 			}
 		}
 	}
@@ -74,12 +78,18 @@ namespace UnityEngine {
 		public const int NeverSleep = -1;
 	}
 
+	public class AsyncOperation {
+		internal Action done;
+	}
 	public enum UserAuthorization { WebCam }
 	public static class Application {
 		/* The user's answer to the camera permission request */
 		public static bool userAllowsWebCam = true;
 		private static bool webCamAuthorized;
-		public static void RequestUserAuthorization (UserAuthorization mode) { webCamAuthorized = userAllowsWebCam; }
+		// The user answers after the request returns, when the operation is waited for.
+		public static AsyncOperation RequestUserAuthorization (UserAuthorization mode) {
+			return new AsyncOperation { done = () => webCamAuthorized = userAllowsWebCam };
+		}
 		public static bool HasUserAuthorization (UserAuthorization mode) { return webCamAuthorized; }
 		public static void OpenURL (string url) { Console.WriteLine("open " + url); }
 	}

@@ -68,6 +68,8 @@ public class GameTests {
 	public void HornLoopsUntilReleased () {
 		Assert.Contains("loop Horn after 0s", Run("BestGame HornStart"));
 		Assert.Contains("Horn stopped", Run("BestGame HornEnd"));
+		Run("BestSelect Load", "BestGame ToggleEngine", "BestGame HornStart");
+		Assert.Contains("loop EngineLoop1", Run("BestGame HornEnd"));
 	}
 
 	[Fact]
@@ -110,8 +112,9 @@ public class GameTests {
 		Assert.True(camera.isPlaying);
 
 		Application.userAllowsWebCam = false;
-		Program.Build();
+		scene = Program.Build();
 		Assert.Null(WebCamHandler.Instance.GetComponent<UITexture>().mainTexture);
+		Run("WebCamHandler StartWebCam", "WebCamHandler StopWebCam");
 	}
 
 	[Fact]
